@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using GALREVAN.CommentService.PublicApis.Enums;
+using GALREVAN.Communication.Entities.Enums;
 using GALREVAN.Framework.Entities;
 using GALREVAN.Framework.Entities.Interfaces;
 using GALREVAN.Framework.Entities.Metadata;

@@ -10,6 +10,10 @@ public enum CommentStatusEnums
     /// </summary>
     Undefined,
     /// <summary>
+    /// Indicates Ready.
+    /// </summary>
+    Ready,
+    /// <summary>
     /// Indicates Important.
     /// </summary>
     Important = 33,
