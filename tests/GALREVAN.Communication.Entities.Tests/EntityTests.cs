@@ -1,4 +1,3 @@
-using GALREVAN.Communication.Entities;
 using GALREVAN.Communication.Entities.Enums;
 using GALREVAN.Framework.Entities;
 using GALREVAN.Framework.Entities.Metadata;
