@@ -43,11 +43,8 @@ public class Comment : BaseEntity, IApplicationEntity
     /// </summary>
     public virtual int? Status
     {
-        get =>
-            ((int?)StatusObj);
-        set =>
-            StatusObj = ((CommentStatusEnums?)(value!)) ??
-                        CommentStatusEnums.Undefined;
+        get => (int?)StatusObj;
+        set => StatusObj = (CommentStatusEnums?)value ?? CommentStatusEnums.Undefined;
     }
     /// <summary>
     /// Represents the Attachment link to be attached with the comment for e.g. ~//&lt;COMMMENTS_ATTACHMENTS&gt;//person_hands_bulb.svg~
